@@ -14,10 +14,9 @@ pg_ctlcluster 15 main start 2>/dev/null || true
 su postgres -c "psql -q -c \"CREATE ROLE facturas LOGIN PASSWORD 'facturas'\"" 2>/dev/null || true
 su postgres -c "createdb -O facturas $DB_NAME" 2>/dev/null || true
 PGPASSWORD=facturas psql -q -h 127.0.0.1 -U facturas -d $DB_NAME -v ON_ERROR_STOP=1 -f db/schema.sql -f db/data.sql >/dev/null
-[ -f "$RUN/cert.pfx" ] || {
-  openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=Empresa Uno S.A." -keyout "$RUN/cert.key" -out "$RUN/cert.pem" 2>/dev/null
-  openssl pkcs12 -export -in "$RUN/cert.pem" -inkey "$RUN/cert.key" -out "$RUN/cert.pfx" -passout pass:facturas
-}
+[ -f "$RUN/cert.pem" ] || openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=Empresa Uno S.A." -keyout "$RUN/cert.key" -out "$RUN/cert.pem" 2>/dev/null
+# Mono reads only the older PKCS#12 ciphers
+openssl pkcs12 -export -in "$RUN/cert.pem" -inkey "$RUN/cert.key" -out "$RUN/cert.pfx" -passout pass:facturas -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1
 export MONO_IOMAP=all GX_CONNECTION_DEFAULT="Host=127.0.0.1;Port=5432;Database=$DB_NAME;Username=facturas;Password=facturas"
 export GX_CONNECTION_COULDAPP=$GX_CONNECTION_DEFAULT GX_SETTING_CERTIFICATEPATH=$RUN/cert.pfx GX_SETTING_LOGFILE=$RUN/facturas.log GX_SETTING_MAILPICKUPDIRECTORY=$RUN/mail
 export GX_SETTING_DGISERVICEURL=http://127.0.0.1:$STUB_PORT/dgi GX_SETTING_CLOUDSERVICEURL=http://127.0.0.1:$STUB_PORT/cloud
@@ -39,7 +38,7 @@ unset GX_SETTING_ROLID
 awk -v s="$SERVERS" '{ if ($0 == "@SERVERS@") print s; else print }' web/nginx.conf.template | sed -e "s#@RUN@#$RUN#g" > "$RUN/nginx.conf"
 nginx -c "$RUN/nginx.conf" -p "$RUN"
 for i in $(seq 1 60); do
-  curl -s -o /dev/null "http://127.0.0.1:$WEB_PORT/notauthorized.aspx" && break
+  curl -sf -o /dev/null "http://127.0.0.1:$WEB_PORT/notauthorized.aspx" && break
   sleep 1
 done
 echo "http://127.0.0.1:$WEB_PORT/wwfacturaelectronica.aspx?false"

@@ -1,8 +1,7 @@
 using System;
+using System.IO;
 using GeneXus.Application;
-using GeneXus.Utils;
 namespace GeneXus.Programs {
-   /// <summary>Compile-only shell: filled by the issue "Sign, envelope, send to DGI and ask for its answer".</summary>
    public class prcdebug : GXProcedure
    {
       public prcdebug( IGxContext context )
@@ -13,7 +12,7 @@ namespace GeneXus.Programs {
 
       public void execute( string aP0_Texto )
       {
-         
+         File.AppendAllText(context.GetSetting("LogFile"), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + aP0_Texto + Environment.NewLine);
       }
    }
 }

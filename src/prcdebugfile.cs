@@ -1,8 +1,9 @@
 using System;
+using System.IO;
 using GeneXus.Application;
-using GeneXus.Utils;
 namespace GeneXus.Programs {
-   /// <summary>Compile-only shell: filled by the issue "Print and mail the invoices as PDF".</summary>
+   /// <summary>Appends a line (time, program, text) to the file of the setting LogFile; a
+   /// relative path is taken against the web root.</summary>
    public class prcdebugfile : GXProcedure
    {
       public prcdebugfile( IGxContext context )
@@ -11,9 +12,13 @@ namespace GeneXus.Programs {
          IsMain = false;
       }
 
-      public void execute( string aP0_Pgmname, string aP1_Texto )
+      public void execute( string aP0_Pgmname ,
+                           string aP1_Texto )
       {
-         
+         AV8LogFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, context.GetSetting("LogFile"));
+         File.AppendAllText(AV8LogFile, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + aP0_Pgmname + ": " + aP1_Texto + Environment.NewLine);
       }
+
+      private string AV8LogFile ;
    }
 }

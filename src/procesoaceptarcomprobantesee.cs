@@ -1,8 +1,8 @@
 using System;
 using GeneXus.Application;
-using GeneXus.Utils;
+using GeneXus.Data.NTier;
 namespace GeneXus.Programs {
-   /// <summary>Compile-only shell: filled by the issue "Entre empresas and received invoices".</summary>
+   /// <summary>Accepts a received invoice: answer confirmed, entre-empresas state AE.</summary>
    public class procesoaceptarcomprobantesee : GXProcedure
    {
       public procesoaceptarcomprobantesee( IGxContext context )
@@ -11,9 +11,56 @@ namespace GeneXus.Programs {
          IsMain = false;
       }
 
-      public void execute( ref long aP0_EmpresaId, ref DateTime aP1_FEFechaAlta, ref long aP2_FECabId )
+      public void execute( ref long aP0_EmpresaId ,
+                           ref DateTime aP1_FEFechaAlta ,
+                           ref long aP2_FECabId )
       {
-         
+         this.AV8EmpresaId = aP0_EmpresaId;
+         this.AV9FEFechaAlta = aP1_FEFechaAlta;
+         this.AV10FECabId = aP2_FECabId;
+         initialize();
+         executePrivate();
+      }
+
+      void executePrivate( )
+      {
+         /* Optimized UPDATE. */
+         /* Using cursor P00AC2 */
+         pr_default.execute(0, new Object[] {AV8EmpresaId, AV9FEFechaAlta, AV10FECabId});
+         pr_default.close(0);
+         /* End optimized UPDATE. */
+         context.CommitDataStores("procesoaceptarcomprobantesee");
+      }
+
+      public override void initialize( )
+      {
+         pr_default = new DataStoreProvider(context, new procesoaceptarcomprobantesee__default(),
+            new Object[][] {
+                new Object[] {
+               }
+            }
+         );
+      }
+
+      private long AV8EmpresaId ;
+      private long AV10FECabId ;
+      private DateTime AV9FEFechaAlta ;
+      private IDataStoreProvider pr_default ;
+   }
+
+   public class procesoaceptarcomprobantesee__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public override CursorDef[] getCursors( )
+      {
+         return new CursorDef[] {
+             new CursorDef("P00AC2", "UPDATE FacturaElectronica SET FERespuestaConfirmada=TRUE, FEEstadoEntreEmpresas='AE' WHERE EmpresaId = ? and FEFechaAlta = ? and FECabId = ? and FEFacturaEsExterna = 1", true, new ParDef[] {new ParDef("AV8EmpresaId"), new ParDef("AV9FEFechaAlta"), new ParDef("AV10FECabId")})
+         };
+      }
+
+      public override void getResults( int cursor ,
+                                       IFieldGetter rslt ,
+                                       Object[] buf )
+      {
       }
    }
 }

@@ -138,6 +138,12 @@ namespace GeneXus.Programs {
          if ( AV6Context.gxTpr_Rolid == 1 )
          {
             GRID_nEOF = 0;
+            pr_default.dynParam(2, new Object[]{ new Object[]{ AV99FEFechaResumenIni, AV100FEFechaResumenFin, AV14FEIDDocTipoCFE, AV80FECabIdFiltro, AV16FEIDDocNro, AV17FEIDDocSerie, AV18FECabEstadoFactura, AV57FEEstadoEntreEmpresas, AV58FEFacturaIDUnico, AV91FEAdenda, AV79FEEmiRznSoc, AV32ComprobantesExternos, AV78FERECDOCRECEP, AV42SucursalCodDgiSuc, AV56FERespuestaConfirmada, AV106TipoDocumento, A104FECabFechaResumen, A4FEIDDocTipoCFE, A3FECabId, A6FEIDDocNro, A5FEIDDocSerie, A103FECabEstadoFactura, A232FEEstadoEntreEmpresas, A321FEFacturaIdUnico, A179FEAdenda, A15FEEMIRznSoc, A27FERECDocRecep, A14FEEMIRUCEmisor, A310FEFacturaEsExterna, A21FEEMICdgDGISucur, A384FERespuestaConfirmada, A519FEIDDOCIndCobPropia, A518FEIDDOCIndPagCta3ros, A28FERECRznSocRecep, AV25FERecRznSocRecep, AV74SoloConError, AV31empresaID, AV27FEFechaAltaFin, A1EmpresaId, A7FEIDDocFchEmis, AV26FEFechaAltaIni }, new int[]{ 8, 8, 2, 4, 3, 7, 7, 7, 7, 7, 7, 10, 7, 2, 2, 2, 8, 10, 2, 10, 4, 3, 10, 7, 10, 7, 10, 7, 10, 7, 10, 7, 10, 7, 10, 7, 10, 4, 10, 2, 10, 2, 10, 10, 10, 2, 10, 2, 10, 7, 10, 7, 7, 4, 8, 4, 8, 10, 8 } } ) ;
+            lV25FERecRznSocRecep = StringUtil.PadR( StringUtil.RTrim( AV25FERecRznSocRecep), 150, "%");
+            lV91FEAdenda = StringUtil.PadR( StringUtil.RTrim( AV91FEAdenda), 20000, "%");
+            lV79FEEmiRznSoc = StringUtil.PadR( StringUtil.RTrim( AV79FEEmiRznSoc), 150, "%");
+            pr_default.execute(2, new Object[] {AV31empresaID, AV27FEFechaAltaFin, lV25FERecRznSocRecep, AV32ComprobantesExternos, AV25FERecRznSocRecep, lV25FERecRznSocRecep, AV32ComprobantesExternos, AV25FERecRznSocRecep, AV25FERecRznSocRecep, AV74SoloConError, AV74SoloConError, AV26FEFechaAltaIni, AV99FEFechaResumenIni, AV100FEFechaResumenFin, AV14FEIDDocTipoCFE, AV80FECabIdFiltro, AV16FEIDDocNro, AV17FEIDDocSerie, AV18FECabEstadoFactura, AV57FEEstadoEntreEmpresas, AV58FEFacturaIDUnico, lV91FEAdenda, lV79FEEmiRznSoc, AV78FERECDOCRECEP, AV78FERECDOCRECEP, AV42SucursalCodDgiSuc});
+            A7FEIDDocFchEmis = H001F4_A7FEIDDocFchEmis[0]; A3FECabId = H001F4_A3FECabId[0]; A1EmpresaId = H001F4_A1EmpresaId[0];
             while ( pr_default.getStatus(2) != 101 && H001F4_A7FEIDDocFchEmis[0] == A7FEIDDocFchEmis && H001F4_A3FECabId[0] == A3FECabId && H001F4_A1EmpresaId[0] == A1EmpresaId && ((subGrid_Rows == 0) || ( GRID_nCurrentRecord < GRID_nFirstRecordOnPage + subGrid_Recordsperpage( ) ) ) )
             {
                BRK1F2 = false;
@@ -235,6 +241,7 @@ namespace GeneXus.Programs {
                }
                BRK1F2 = true;
                pr_default.readNext(2);
+               A7FEIDDocFchEmis = H001F4_A7FEIDDocFchEmis[0]; A3FECabId = H001F4_A3FECabId[0]; A1EmpresaId = H001F4_A1EmpresaId[0];
             }
             GRID_nEOF = (short)(((pr_default.getStatus(2) == 101) ? 1 : 0));
          }

@@ -102,7 +102,7 @@ namespace GeneXus.Programs {
          AV33Warning = context.GetImagePath( "9784d812-9421-46ac-b184-6ae232539adc", "", context.GetTheme( ));
          AV133Warning_GXI = GXDbFile.PathToUrl( context.GetImagePath( "9784d812-9421-46ac-b184-6ae232539adc", "", context.GetTheme( )));
          AV34error = false;
-         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( A154FEError)) && ! H001F4_n154FEError[0] )
+         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( A154FEError)) && ! n154FEError )
          {
             AV33Warning = context.GetImagePath( "c06665f7-6aa4-46a0-80ae-c5788ff3ba92", "", context.GetTheme( ));
             AV133Warning_GXI = GXDbFile.PathToUrl( context.GetImagePath( "c06665f7-6aa4-46a0-80ae-c5788ff3ba92", "", context.GetTheme( )));
@@ -189,7 +189,7 @@ namespace GeneXus.Programs {
             edtavGenerarcfe_Tooltiptext = "Comprobante Correcto pendiente de envio a DGI";
             edtavGenerarsobre_Tooltiptext = "Sobre pendiente de envio a DGI, envia el Sobre a DGI";
          }
-         else if ( StringUtil.StrCmp(A103FECabEstadoFactura, "PF") == 0 || H001F4_n103FECabEstadoFactura[0] || String.IsNullOrEmpty(StringUtil.RTrim( A103FECabEstadoFactura)) )
+         else if ( StringUtil.StrCmp(A103FECabEstadoFactura, "PF") == 0 || n103FECabEstadoFactura || String.IsNullOrEmpty(StringUtil.RTrim( A103FECabEstadoFactura)) )
          {
             AV19GenerarCFE = context.GetImagePath( "83337a41-4b1c-40fe-aab3-8f288eed5bd9", "", context.GetTheme( ));
             AV129Generarcfe_GXI = GXDbFile.PathToUrl( context.GetImagePath( "83337a41-4b1c-40fe-aab3-8f288eed5bd9", "", context.GetTheme( )));

@@ -231,7 +231,7 @@ namespace GeneXus.Http
          context = ctx;
          IsMain = true;
          string q = httpContext.Request.Url.Query;
-         pars = q.Length > 1 ? q.Substring(1).Split(',') : new string[0];
+         pars = q.Length > 1 ? q.Substring(1).Split('&')[0].Split(',') : new string[0];
          httpContext.Response.ContentType = "text/html; charset=utf-8";
          try
          {

@@ -48,16 +48,19 @@ namespace GeneXus.WebControls
       }
    }
 
+   /// <summary>A check box. CheckedValue, as every caller sets it, is the value of the box when it
+   /// is not ticked ("false", "0", "N"); a ticked box posts the other value of that pair.</summary>
    public class GXCheckbox : GXWebControl
    {
-      public string CheckedValue = "true";
+      public string CheckedValue = "false";
+      public string TickedValue { get { return CheckedValue == "0" ? "1" : CheckedValue == "N" ? "S" : "true"; } }
       public string ToHtml( string name, string value, string evt )
       {
-         bool on = (value ?? "").Trim() == CheckedValue;
-         string s = "<input type=\"checkbox\" name=\"" + name + "\" id=\"" + name + "\" value=\"" + GxWebStd.Enc(CheckedValue) + "\"" + (on ? " checked" : "") + (Enabled == 0 ? " disabled" : "");
-         if ( !String.IsNullOrEmpty(evt) ) s += " onchange=\"this.form._EVT.value='" + evt + "';this.form.submit()\"";
+         bool on = (value ?? "").Trim() == TickedValue;
+         string s = "<input type=\"checkbox\" name=\"" + name + "\" id=\"" + name + "\" value=\"" + GxWebStd.Enc(TickedValue) + "\"" + (on ? " checked" : "") + (Enabled == 0 ? " disabled" : "");
+         if ( !String.IsNullOrEmpty(evt) ) s += " onchange=\"this.form._EVT[0].value='" + evt + "';this.form.submit()\"";
          s += "/>" + GxWebStd.Enc(Caption);
-         if ( Enabled == 0 && on ) s += GxWebStd.Hidden(name, CheckedValue);
+         if ( Enabled == 0 && on ) s += GxWebStd.Hidden(name, TickedValue);
          return s;
       }
    }
