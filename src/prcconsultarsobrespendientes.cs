@@ -28,18 +28,18 @@ namespace GeneXus.Programs {
       {
          /* Using cursor P00J12 */
          pr_default.execute(0, new Object[] {AV8EmpresaId, AV9SobreId});
-         if ( (pr_default.getStatus(0) == 101) || ( StringUtil.StrCmp(P00J12_A162SobreEstado[0], "CT") != 0 ) )
+         if ( (pr_default.getStatus(0) == 101) || ( StringUtil.StrCmp(P00J12_A191SobreEstado[0], "CT") != 0 ) )
          {
             pr_default.close(0);
             return;
          }
-         A164SobreToken = P00J12_A164SobreToken[0];
+         A194SobreToken = P00J12_A194SobreToken[0];
          pr_default.close(0);
          try
          {
             AV10WebClient = new WebClient();
             AV10WebClient.Encoding = Encoding.UTF8;
-            AV11Respuesta = AV10WebClient.UploadString(context.GetSetting("DgiServiceUrl")+"/consulta", "<ConsultaSobre><Token>" + SecurityElement.Escape(A164SobreToken) + "</Token></ConsultaSobre>");
+            AV11Respuesta = AV10WebClient.UploadString(context.GetSetting("DgiServiceUrl")+"/consulta", "<ConsultaSobre><Token>" + SecurityElement.Escape(A194SobreToken) + "</Token></ConsultaSobre>");
             AV12Documento = new XmlDocument();
             AV12Documento.LoadXml(AV11Respuesta);
          }
@@ -76,8 +76,8 @@ namespace GeneXus.Programs {
 
       public override void initialize( )
       {
-         P00J12_A162SobreEstado = new string[] {""} ;
-         P00J12_A164SobreToken = new string[] {""} ;
+         P00J12_A191SobreEstado = new string[] {""} ;
+         P00J12_A194SobreToken = new string[] {""} ;
          P00J14_A2FEFechaAlta = new DateTime[] {DateTime.MinValue} ;
          P00J14_A3FECabId = new long[1] ;
          P00J14_A4FEIDDocTipoCFE = new short[1] ;
@@ -86,7 +86,7 @@ namespace GeneXus.Programs {
          pr_default = new DataStoreProvider(context, new prcconsultarsobrespendientes__default(),
             new Object[][] {
                 new Object[] {
-               P00J12_A162SobreEstado, P00J12_A164SobreToken
+               P00J12_A191SobreEstado, P00J12_A194SobreToken
                }
                , new Object[] {
                }
@@ -102,7 +102,7 @@ namespace GeneXus.Programs {
       private long AV8EmpresaId ;
       private long AV9SobreId ;
       private long A3FECabId ;
-      private string A164SobreToken ;
+      private string A194SobreToken ;
       private string AV11Respuesta ;
       private string AV14Estado ;
       private string AV15FEError ;
@@ -111,8 +111,8 @@ namespace GeneXus.Programs {
       private XmlDocument AV12Documento ;
       private XmlNode AV13CFE ;
       private IDataStoreProvider pr_default ;
-      private string[] P00J12_A162SobreEstado ;
-      private string[] P00J12_A164SobreToken ;
+      private string[] P00J12_A191SobreEstado ;
+      private string[] P00J12_A194SobreToken ;
       private DateTime[] P00J14_A2FEFechaAlta ;
       private long[] P00J14_A3FECabId ;
       private short[] P00J14_A4FEIDDocTipoCFE ;

@@ -29,19 +29,19 @@ namespace GeneXus.Programs {
       {
          /* Using cursor P00I12 */
          pr_default.execute(0, new Object[] {AV8EmpresaId, AV9SobreId});
-         if ( (pr_default.getStatus(0) == 101) || ( StringUtil.StrCmp(P00I12_A162SobreEstado[0], "PS") != 0 ) )
+         if ( (pr_default.getStatus(0) == 101) || ( StringUtil.StrCmp(P00I12_A191SobreEstado[0], "PS") != 0 ) )
          {
             pr_default.close(0);
             return;
          }
-         A163SobreXML = P00I12_A163SobreXML[0];
+         A192SobreXML = P00I12_A192SobreXML[0];
          A482EmpresaRUC = P00I12_A482EmpresaRUC[0];
          pr_default.close(0);
          try
          {
             AV10WebClient = new WebClient();
             AV10WebClient.Encoding = Encoding.UTF8;
-            AV11Respuesta = AV10WebClient.UploadString(context.GetSetting("DgiServiceUrl")+"/recepcion", "<EnvioSobre><RUCEmisor>" + StringUtil.LTrimStr( (decimal)(A482EmpresaRUC), 12, 0) + "</RUCEmisor><Sobre>" + SecurityElement.Escape(A163SobreXML) + "</Sobre></EnvioSobre>");
+            AV11Respuesta = AV10WebClient.UploadString(context.GetSetting("DgiServiceUrl")+"/recepcion", "<EnvioSobre><RUCEmisor>" + StringUtil.LTrimStr( (decimal)(A482EmpresaRUC), 12, 0) + "</RUCEmisor><Sobre>" + SecurityElement.Escape(A192SobreXML) + "</Sobre></EnvioSobre>");
             AV12Documento = new XmlDocument();
             AV12Documento.LoadXml(AV11Respuesta);
          }
@@ -69,13 +69,13 @@ namespace GeneXus.Programs {
 
       public override void initialize( )
       {
-         P00I12_A162SobreEstado = new string[] {""} ;
-         P00I12_A163SobreXML = new string[] {""} ;
+         P00I12_A191SobreEstado = new string[] {""} ;
+         P00I12_A192SobreXML = new string[] {""} ;
          P00I12_A482EmpresaRUC = new long[1] ;
          pr_default = new DataStoreProvider(context, new prcenviarsobre__default(),
             new Object[][] {
                 new Object[] {
-               P00I12_A162SobreEstado, P00I12_A163SobreXML, P00I12_A482EmpresaRUC
+               P00I12_A191SobreEstado, P00I12_A192SobreXML, P00I12_A482EmpresaRUC
                }
                , new Object[] {
                }
@@ -90,14 +90,14 @@ namespace GeneXus.Programs {
       private long AV8EmpresaId ;
       private long AV9SobreId ;
       private long A482EmpresaRUC ;
-      private string A163SobreXML ;
+      private string A192SobreXML ;
       private string AV11Respuesta ;
       private string AV13SobreError ;
       private WebClient AV10WebClient ;
       private XmlDocument AV12Documento ;
       private IDataStoreProvider pr_default ;
-      private string[] P00I12_A162SobreEstado ;
-      private string[] P00I12_A163SobreXML ;
+      private string[] P00I12_A191SobreEstado ;
+      private string[] P00I12_A192SobreXML ;
       private long[] P00I12_A482EmpresaRUC ;
    }
 

@@ -32,6 +32,8 @@ namespace StubService
          if ( sobre.SelectSingleNode("/EnvioCFE/Caratula/RUCEmisor") == null ) return Rechazo("S02", "El sobre no indica su emisor");
          foreach ( XmlNode n in sobre.SelectNodes("//RUCEmisor") )
             if ( n.InnerText != ruc ) return Rechazo("S03", "El emisor " + n.InnerText + " no es la empresa que envia el sobre (" + ruc + ")");
+         foreach ( XmlNode cfe in sobre.SelectNodes("/EnvioCFE/CFE") )
+            if ( cfe.SelectSingleNode("Encabezado/IdDoc/Nro") == null ) return Rechazo("S04", "Un CFE del sobre no indica su tipo, serie y numero");
          StringBuilder ack = new StringBuilder();
          string estado = "AE";
          foreach ( XmlElement cfe in sobre.SelectNodes("/EnvioCFE/CFE") )
