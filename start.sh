@@ -9,7 +9,7 @@ WEB_PORT=${WEB_PORT:-8080}; FCGI_PORT=${FCGI_PORT:-9000}; STUB_PORT=${STUB_PORT:
 DB_NAME=${DB_NAME:-facturas}
 RUN=$ROOT/run/$WEB_PORT
 WEB_PORT=$WEB_PORT ./stop.sh >/dev/null 2>&1 || true
-mkdir -p "$RUN/tmp" "$RUN/mail" "$ROOT/web/export"
+mkdir -p "$RUN/tmp" "$RUN/mail"
 pg_ctlcluster 15 main start 2>/dev/null || true
 su postgres -c "psql -q -c \"CREATE ROLE facturas LOGIN PASSWORD 'facturas'\"" 2>/dev/null || true
 su postgres -c "createdb -O facturas $DB_NAME" 2>/dev/null || true
