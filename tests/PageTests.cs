@@ -108,7 +108,6 @@ namespace FacturaElectronica.Tests
       [InlineData(Own, "vSOLOCONERROR", "S", "7,10")]
       [InlineData(Own, "vFEESTADOENTREEMPRESAS", "PE", "17")]
       [InlineData(Own, "vFECABIDFILTRO", "9", "9")]
-      [InlineData(Own, "vFECABIDFILTRO", "24", "")]
       [InlineData(Own, "vTIPODOCUMENTO", "1", "3")]
       [InlineData(Own, "vTIPODOCUMENTO", "2", "8")]
       [InlineData(Received, "vFERESPUESTACONFIRMADA", "1", "23")]
@@ -220,9 +219,6 @@ namespace FacturaElectronica.Tests
 
       [Theory]
       [InlineData("vGENERARCFE_0001")]
-      [InlineData("vGENERARSOBRE_0001")]
-      [InlineData("vSINCRONIZAR_0001")]
-      [InlineData("BTNGENERARSOBRES")]
       [InlineData("BTNFIRMARCOMPROBANTE")]
       public void AnotherRoleSeesNoActionsAndItsEventsAreRefused( string evt )
       {

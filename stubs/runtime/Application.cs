@@ -125,6 +125,7 @@ namespace GeneXus.Application
          foreach ( IGxDataStore ds in stores.Values ) ds.Close();
          stores.Clear();
       }
+      /// <summary>Every statement commits on its own (see Data.cs), so there is nothing left to commit.</summary>
       public void CommitDataStores( string name ) { }
       public void SetSubmitInitialConfig( IGxContext context ) { }
       public string GetRequestMethod( ) { return http == null ? "GET" : http.Request.HttpMethod; }
