@@ -70,6 +70,10 @@ namespace GeneXus.Programs {
             pr_default.readNext(1);
          }
          pr_default.close(1);
+         if ( AV14y + 160 > 774 )
+         {
+            S111 ();
+         }
          AV14y += 10;
          Total("No gravado", P00RC2_A36FETOTMntNoGrv[0]);
          Total("Neto IVA tasa mínima", P00RC2_A40FETOTMntNetoIvaTasaMin[0]);

@@ -52,8 +52,8 @@ namespace GeneXus.Programs
          if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV78FERECDOCRECEP)) && AV32ComprobantesExternos ) sWhereString.Append(" AND (CAST(T1.FEEMIRUCEmisor AS varchar) = ?)"); else GXv_int1[24] = 1;
          if ( ! (0==AV42SucursalCodDgiSuc) ) sWhereString.Append(" AND (T1.FEEMICdgDGISucur = ?)"); else GXv_int1[25] = 1;
          sWhereString.Append(AV32ComprobantesExternos ? " AND (T1.FEFacturaEsExterna = 1)" : " AND (COALESCE(T1.FEFacturaEsExterna, 0) = 0)");
-         if ( AV56FERespuestaConfirmada == 1 ) sWhereString.Append(" AND (T1.FERespuestaConfirmada = TRUE)");
-         else if ( AV56FERespuestaConfirmada == 2 ) sWhereString.Append(" AND (COALESCE(T1.FERespuestaConfirmada, FALSE) = FALSE)");
+         if ( AV32ComprobantesExternos && AV56FERespuestaConfirmada == 1 ) sWhereString.Append(" AND (T1.FERespuestaConfirmada = TRUE)");
+         else if ( AV32ComprobantesExternos && AV56FERespuestaConfirmada == 2 ) sWhereString.Append(" AND (COALESCE(T1.FERespuestaConfirmada, FALSE) = FALSE)");
          if ( AV106TipoDocumento == 1 ) sWhereString.Append(" AND (T1.FEIDDOCIndCobPropia = 1)");
          else if ( AV106TipoDocumento == 2 ) sWhereString.Append(" AND (T1.FEIDDOCIndPagCta3ros = 1)");
          else sWhereString.Append(" AND (COALESCE(T1.FEIDDOCIndCobPropia, 0) <> 1) AND (COALESCE(T1.FEIDDOCIndPagCta3ros, 0) <> 1)");

@@ -120,6 +120,19 @@ namespace FacturaElectronica.Tests
       }
 
       [Fact]
+      public void TheAnswerFilterOfReceivedModeLeavesTheOwnListWhole( )
+      {
+         var s = Open(Received, 0, "vFERESPUESTACONFIRMADA", "1");
+         Assert.Equal("23", Sorted(s));
+         s.Get(Own);
+         s.Post("REFRESH", new Dictionary<string, string> { { "vFILAS", "0" } });
+         Assert.Equal("1,2,4,5,6,7,9,10,11,12,14,15,16,17,18,19", Sorted(s));
+         s.Get(Received);
+         s.Post("REFRESH");
+         Assert.Equal("23", Sorted(s));
+      }
+
+      [Fact]
       public void OnlyWithErrorCanBeSwitchedOnFromItsCheckBox( )
       {
          var s = new Site();

@@ -51,6 +51,47 @@ namespace FacturaElectronica.Tests
             Assert.Contains(t, pdf);
       }
 
+      /// <summary>Each page's texts with the height of their baseline above the page's bottom edge.</summary>
+      static List<List<(string text, double y)>> Pages( string pdf )
+      {
+         var pages = new List<List<(string text, double y)>>();
+         foreach ( Match st in Regex.Matches(pdf, @"stream\r?\n(.*?)endstream", RegexOptions.Singleline) )
+         {
+            if ( !st.Groups[1].Value.Contains("BT") ) continue;
+            var page = new List<(string text, double y)>();
+            double y = 0;
+            foreach ( string l in st.Groups[1].Value.Split('\n') )
+            {
+               Match m = Regex.Match(l, @"^\S+ (\S+) Td$");
+               if ( m.Success ) y += double.Parse(m.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
+               m = Regex.Match(l, @"^\((.*)\) Tj$");
+               if ( m.Success ) page.Add((m.Groups[1].Value, y));
+            }
+            pages.Add(page);
+         }
+         return pages;
+      }
+
+      [Theory]
+      [InlineData(40)]
+      [InlineData(45)]
+      [InlineData(60)]
+      public void ALongInvoiceShowsEveryLineAndItsTotalsWithinAPage( int lines )
+      {
+         Site.Sql("DELETE FROM FacturaElectronicaDetalle WHERE FECabId = 5 AND DETNroLinDet > 2");
+         Site.Sql("INSERT INTO FacturaElectronicaDetalle(EmpresaId,FEFechaAlta,FECabId,DETNroLinDet,DETIndFact,DETNomItem,DETCantidad,DETUniMed,DETPrecioUnitario,DETDescuentoMonto,DETRecargoMnt,DETMontoItem) SELECT EmpresaId, FEFechaAlta, FECabId, n, 3, 'Item ' || n, 1, 'N/A', 1, 0, 0, 1 FROM FacturaElectronica, generate_series(3, @p0) n WHERE FECabId = 5", lines);
+         var s = new Site();
+         s.Get("wwfacturaelectronica.aspx?false");
+         s.Post("", new Dictionary<string, string> { { "vFECABIDFILTRO", "5" } });
+         s.Get(Link(s, 5));
+         Site.Sql("DELETE FROM FacturaElectronicaDetalle WHERE FECabId = 5 AND DETNroLinDet > 2");
+         var pages = Pages(s.Html);
+         Assert.All(pages.SelectMany(p => p), t => Assert.InRange(t.y, 20, 842));
+         var texts = pages.SelectMany(p => p).Select(t => t.text).ToList();
+         for ( int n = 3 ; n <= lines ; n++ ) Assert.Contains("Item " + n, texts);
+         Assert.Single(pages, p => new[] { "No gravado", "Total a pagar", "Estado: AE", "Hash: HASH-FE-1-0005" }.All(t => p.Any(x => x.text == t)));
+      }
+
       [Fact]
       public void SevenRowsGoAsTwoMailsOfFiveAndTwoPdfs( )
       {
