@@ -16,6 +16,11 @@ namespace GeneXus.Programs
 			/* Using cursor BC000141 */
 			pr_default.execute(39, new Object[] {A1EmpresaId, A2FEFechaAlta, A3FECabId});
 			RcdFound73 = 0;
+			ScanKeyLoad0173( ) ;
+		}
+
+		protected void ScanKeyLoad0173( )
+		{
 			if ( (pr_default.getStatus(39) != 101) )
 			{
 				RcdFound73 = 1;
