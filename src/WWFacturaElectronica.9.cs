@@ -191,7 +191,7 @@ namespace GeneXus.Programs
                GXt_char5 = AV76nompdf[AV114conteo-1];
                new rcomprobantecfeinternal(context ).execute( ref  A1EmpresaId, ref  A2FEFechaAlta, ref  A3FECabId, ref  GXt_char5, ref  A231FEHash) ;
                AV76nompdf[AV114conteo-1] = GXt_char5;
-               AV108asunto += "Envios de Facturas electronicas";
+               AV108asunto = "Envios de Facturas electronicas";
                AV109body = AV109body+"Envio de Factura electronica de la empresa :"+StringUtil.Trim( A15FEEMIRznSoc)+".    "+A5FEIDDocSerie+" "+StringUtil.Str( (decimal)(A6FEIDDocNro), 7, 0)+" de fecha: "+context.localUtil.DToC( A7FEIDDocFchEmis, 2, "/")+StringUtil.NewLine();
             }
             if ( nGXsfl_172_fel_idx == 0 )
@@ -248,7 +248,7 @@ namespace GeneXus.Programs
                edtavEnviarpdf_Internalname = "vENVIARPDF_"+sGXsfl_172_idx;
             }
             nGXsfl_172_fel_idx = 1;
-            if ( AV114conteo < 6 )
+            if ( ( AV114conteo > 0 ) && ( AV114conteo < 6 ) )
             {
                GXt_int4 = 0;
                new enviarcorreodatosenparam(context ).execute(  A1EmpresaId,  AV113To,  AV76nompdf[0],  AV76nompdf[1],  AV76nompdf[2],  AV76nompdf[3],  AV76nompdf[4], ref  AV108asunto, ref  AV109body, ref  GXt_int4, out  AV110Error1, out  AV111errorMsg) ;

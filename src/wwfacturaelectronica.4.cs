@@ -272,6 +272,7 @@ namespace GeneXus.Programs {
                }
             }
             GRID_nEOF = (short)(((pr_default.getStatus(1) == 101) ? 1 : 0));
+            pr_default.close(1);
             if ( ( GRID_nCurrentRecord > 0 ) && ( GRID_nGridOutOfScope == 0 ) && ( nGXsfl_172_idx == 1 ) )
             {
                GRID_nCurrentRecord = 0;
@@ -423,6 +424,7 @@ namespace GeneXus.Programs {
                   }
                }
                GRID_nEOF = (short)(((pr_default.getStatus(2) == 101) ? 1 : 0));
+               pr_default.close(2);
             }
             wbEnd = 172;
             WB1F0( ) ;

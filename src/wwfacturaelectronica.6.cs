@@ -114,11 +114,17 @@ namespace GeneXus.Programs
          AV20GenerarSobre = context.GetImagePath( "94964a22-b71d-4203-af9c-49f80f6d8a05", "", context.GetTheme( ));
          AV131Generarsobre_GXI = GXDbFile.PathToUrl( context.GetImagePath( "94964a22-b71d-4203-af9c-49f80f6d8a05", "", context.GetTheme( )));
          edtavGenerarsobre_Tooltiptext = "";
-         AV14FEIDDocTipoCFE = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV14FEIDDocTipoCFE", StringUtil.LTrim( StringUtil.Str( (decimal)(AV14FEIDDocTipoCFE), 3, 0)));
+         if ( StringUtil.StrCmp(StringUtil.Trim( AV66FechaTxt), "") == 0 )
+         {
+            AV14FEIDDocTipoCFE = 0;
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV14FEIDDocTipoCFE", StringUtil.LTrim( StringUtil.Str( (decimal)(AV14FEIDDocTipoCFE), 3, 0)));
+         }
          dynavSucursalcoddgisuc.addItem("0", "* Todas", 0);
-         AV42SucursalCodDgiSuc = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV42SucursalCodDgiSuc", StringUtil.LTrim( StringUtil.Str( (decimal)(AV42SucursalCodDgiSuc), 4, 0)));
+         if ( StringUtil.StrCmp(StringUtil.Trim( AV66FechaTxt), "") == 0 )
+         {
+            AV42SucursalCodDgiSuc = 0;
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV42SucursalCodDgiSuc", StringUtil.LTrim( StringUtil.Str( (decimal)(AV42SucursalCodDgiSuc), 4, 0)));
+         }
          Form.Caption = "Comprobante Fiscales";
          context.httpAjaxContext.ajax_rsp_assign_prop("", false, "FORM", "Caption", Form.Caption);
          AV101GeneraContraDocumento = context.GetImagePath( "5649fbb8-8ce0-4810-a5ce-bd649ea83c3a", "", context.GetTheme( ));

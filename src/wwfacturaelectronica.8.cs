@@ -152,7 +152,7 @@ namespace GeneXus.Programs {
                n513FEFacturaEnUso = false;
                AV92SubFEFacturaIDUnico = (String)(cgiGet( edtavSubfefacturaidunico_Internalname));
                AV95enviarPDF = (String)(cgiGet( edtavEnviarpdf_Internalname));
-               if ( ! H001F4_n154FEError[0] && ! String.IsNullOrEmpty(StringUtil.RTrim( A154FEError)) )
+               if ( ! n154FEError && ! String.IsNullOrEmpty(StringUtil.RTrim( A154FEError)) )
                {
                   new prcborrarmotivos(context ).execute( ref  A1EmpresaId, ref  A2FEFechaAlta, ref  A3FECabId) ;
                }
