@@ -17,7 +17,7 @@ using GeneXus.Metadata;
 using GeneXus.Configuration;
 using GeneXus.Procedure;
 using GeneXus.XML;
-using GeneXus.Resorces;
+using GeneXus.Resources;
 using GeneXus.Search;
 using GeneXus.Storage;
 namespace GeneXus.Programs {

@@ -14,7 +14,6 @@ namespace GeneXus.Mail { }
 namespace GeneXus.Messaging { }
 namespace GeneXus.Metadata { }
 namespace GeneXus.Procedure { }
-namespace GeneXus.Resorces { }
 namespace GeneXus.Resources { }
 namespace GeneXus.Search { }
 namespace GeneXus.Security { }
