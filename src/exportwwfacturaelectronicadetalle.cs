@@ -289,7 +289,7 @@ namespace GeneXus.Programs {
          AV89Random = (int)(NumberUtil.Random( )*10000);
          AV53Filename = "ExportWWFacturaElectronicaDetalle-" + StringUtil.Trim( StringUtil.Str( (decimal)(AV89Random), 8, 0)) + ".xlsx";
          AV38ExcelDocument.Open(AV53Filename);
-         S11283 ();
+         S111 ();
          if ( returnInSub )
          {
             this.cleanup();
@@ -719,7 +719,7 @@ namespace GeneXus.Programs {
          }
          pr_default.close(0);
          AV38ExcelDocument.Save();
-         S11283 ();
+         S111 ();
          if ( returnInSub )
          {
             this.cleanup();
@@ -729,7 +729,7 @@ namespace GeneXus.Programs {
          cleanup();
       }
 
-      protected void S11283( )
+      protected void S111( )
       {
          /* 'PRINTERROR' Routine */
          if ( AV38ExcelDocument.ErrCode != 0 )
