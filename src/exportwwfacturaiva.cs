@@ -90,9 +90,9 @@ namespace GeneXus.Programs {
             AV38ExcelDocument.get_Cells(AV25CellRow, 6, 1, 1).Date = DateTimeUtil.ResetTime( P00C72_A7FEIDDocFchEmis[0] );
             AV38ExcelDocument.get_Cells(AV25CellRow, 7, 1, 1).Text = (String.IsNullOrEmpty(StringUtil.RTrim( A34FETOTTpoMoneda)) ? "UYU" : A34FETOTTpoMoneda);
             AV38ExcelDocument.get_Cells(AV25CellRow, 8, 1, 1).Number = (double)(((Convert.ToDecimal(0)==A35FETOTTpoCambio)||(StringUtil.StrCmp(A34FETOTTpoMoneda, "UYU")==0)) ? 1 : A35FETOTTpoCambio);
-            AV38ExcelDocument.get_Cells(AV25CellRow, 9, 1, 1).Number = (double)(P00C72_A41FETOTMntNetoIvaTasaMin[0]*AV56multiplicador);
+            AV38ExcelDocument.get_Cells(AV25CellRow, 9, 1, 1).Number = (double)(P00C72_A40FETOTMntNetoIvaTasaMin[0]*AV56multiplicador);
             AV38ExcelDocument.get_Cells(AV25CellRow, 10, 1, 1).Number = (double)(P00C72_A45FETOTMntIVATasaMin[0]*AV56multiplicador);
-            AV38ExcelDocument.get_Cells(AV25CellRow, 11, 1, 1).Number = (double)(P00C72_A42FETOTMntNetoIVATasaBasica[0]*AV56multiplicador);
+            AV38ExcelDocument.get_Cells(AV25CellRow, 11, 1, 1).Number = (double)(P00C72_A41FETOTMntNetoIVATasaBasica[0]*AV56multiplicador);
             AV38ExcelDocument.get_Cells(AV25CellRow, 12, 1, 1).Number = (double)(P00C72_A46FETOTMntIVATasaBasica[0]*AV56multiplicador);
             AV38ExcelDocument.get_Cells(AV25CellRow, 13, 1, 1).Number = (double)(P00C72_A36FETOTMntNoGrv[0]*AV56multiplicador);
             AV38ExcelDocument.get_Cells(AV25CellRow, 14, 1, 1).Number = (double)(P00C72_A48FETOTMntTotal[0]*AV56multiplicador);
@@ -131,8 +131,8 @@ namespace GeneXus.Programs {
          P00C72_A5FEIDDocSerie = new string[] {""} ;
          P00C72_A6FEIDDocNro = new int[1] ;
          P00C72_A7FEIDDocFchEmis = new DateTime[] {DateTime.MinValue} ;
-         P00C72_A41FETOTMntNetoIvaTasaMin = new decimal[1] ;
-         P00C72_A42FETOTMntNetoIVATasaBasica = new decimal[1] ;
+         P00C72_A40FETOTMntNetoIvaTasaMin = new decimal[1] ;
+         P00C72_A41FETOTMntNetoIVATasaBasica = new decimal[1] ;
          P00C72_A34FETOTTpoMoneda = new string[] {""} ;
          P00C72_A35FETOTTpoCambio = new decimal[1] ;
          P00C72_A45FETOTMntIVATasaMin = new decimal[1] ;
@@ -142,7 +142,7 @@ namespace GeneXus.Programs {
          pr_default = new DataStoreProvider(context, new exportwwfacturaiva__default(),
             new Object[][] {
                 new Object[] {
-               P00C72_A4FEIDDocTipoCFE, P00C72_A14FEEMIRUCEmisor, P00C72_A15FEEMIRznSoc, P00C72_A27FERECDocRecep, P00C72_A28FERECRznSocRecep, P00C72_A5FEIDDocSerie, P00C72_A6FEIDDocNro, P00C72_A7FEIDDocFchEmis, P00C72_A41FETOTMntNetoIvaTasaMin, P00C72_A42FETOTMntNetoIVATasaBasica,
+               P00C72_A4FEIDDocTipoCFE, P00C72_A14FEEMIRUCEmisor, P00C72_A15FEEMIRznSoc, P00C72_A27FERECDocRecep, P00C72_A28FERECRznSocRecep, P00C72_A5FEIDDocSerie, P00C72_A6FEIDDocNro, P00C72_A7FEIDDocFchEmis, P00C72_A40FETOTMntNetoIvaTasaMin, P00C72_A41FETOTMntNetoIVATasaBasica,
                P00C72_A34FETOTTpoMoneda, P00C72_A35FETOTTpoCambio, P00C72_A45FETOTMntIVATasaMin, P00C72_A46FETOTMntIVATasaBasica, P00C72_A36FETOTMntNoGrv, P00C72_A48FETOTMntTotal
                }
             }
@@ -189,8 +189,8 @@ namespace GeneXus.Programs {
       private string[] P00C72_A5FEIDDocSerie ;
       private int[] P00C72_A6FEIDDocNro ;
       private DateTime[] P00C72_A7FEIDDocFchEmis ;
-      private decimal[] P00C72_A41FETOTMntNetoIvaTasaMin ;
-      private decimal[] P00C72_A42FETOTMntNetoIVATasaBasica ;
+      private decimal[] P00C72_A40FETOTMntNetoIvaTasaMin ;
+      private decimal[] P00C72_A41FETOTMntNetoIVATasaBasica ;
       private string[] P00C72_A34FETOTTpoMoneda ;
       private decimal[] P00C72_A35FETOTTpoCambio ;
       private decimal[] P00C72_A45FETOTMntIVATasaMin ;
