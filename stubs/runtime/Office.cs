@@ -38,9 +38,9 @@ namespace GeneXus.Office
       }
       public short Clear( ) { cells.Clear(); return 0; }
       public ExcelCells get_Cells( int row, int col, int height, int width ) { return new ExcelCells(this, row, col); }
-      public void SetDateFormat( IGxContext context, int a, int b, int c, int d, string e, string f, string g )
+      public void SetDateFormat( IGxContext context, int dateDigits, int timeDigits, int ampm, int fmt, string dsep, string tsep, string sep )
       {
-         dateFormat = "dd" + e + "mm" + e + (a > 8 ? "yyyy" : "yy");
+         dateFormat = "dd" + dsep + "mm" + dsep + (dateDigits > 8 ? "yyyy" : "yy");
       }
       public short Save( )
       {
