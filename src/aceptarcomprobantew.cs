@@ -68,7 +68,7 @@ namespace GeneXus.Programs {
             pr_default.execute(1, new Object[] {AV8EmpresaId, AV9FEFechaAlta, AV10FECabId});
             while ( pr_default.getStatus(1) != 101 )
             {
-               context.WriteHtmlText( "<tr><td>"+StringUtil.LTrimStr( (decimal)(P00AW3_A56DETNroLinDet[0]), 4, 0)+"</td><td>"+GxWebStd.Enc(P00AW3_A59DETNomItem[0])+"</td><td>"+StringUtil.LTrimStr( P00AW3_A61DETCantidad[0], 18, 3)+"</td><td>"+GxWebStd.Enc(P00AW3_A62DETUniMed[0])+"</td><td>"+StringUtil.LTrimStr( P00AW3_A63DETPrecioUnitario[0], 18, 2)+"</td><td>"+StringUtil.LTrimStr( P00AW3_A66DETMontoItem[0], 18, 2)+"</td></tr>") ;
+               context.WriteHtmlText( "<tr><td>"+StringUtil.LTrimStr( (decimal)(P00AW3_A56DETNroLinDet[0]), 4, 0)+"</td><td>"+GxWebStd.Enc(P00AW3_A61DETNomItem[0])+"</td><td>"+StringUtil.LTrimStr( P00AW3_A63DETCantidad[0], 18, 3)+"</td><td>"+GxWebStd.Enc(P00AW3_A64DETUniMed[0])+"</td><td>"+StringUtil.LTrimStr( P00AW3_A65DETPrecioUnitario[0], 18, 2)+"</td><td>"+StringUtil.LTrimStr( P00AW3_A78DETMontoItem[0], 18, 2)+"</td></tr>") ;
                pr_default.readNext(1);
             }
             pr_default.close(1);
@@ -102,11 +102,11 @@ namespace GeneXus.Programs {
          P00AW2_A384FERespuestaConfirmada = new bool[] {false} ;
          P00AW2_A154FEError = new string[] {""} ;
          P00AW3_A56DETNroLinDet = new short[1] ;
-         P00AW3_A59DETNomItem = new string[] {""} ;
-         P00AW3_A61DETCantidad = new decimal[1] ;
-         P00AW3_A62DETUniMed = new string[] {""} ;
-         P00AW3_A63DETPrecioUnitario = new decimal[1] ;
-         P00AW3_A66DETMontoItem = new decimal[1] ;
+         P00AW3_A61DETNomItem = new string[] {""} ;
+         P00AW3_A63DETCantidad = new decimal[1] ;
+         P00AW3_A64DETUniMed = new string[] {""} ;
+         P00AW3_A65DETPrecioUnitario = new decimal[1] ;
+         P00AW3_A78DETMontoItem = new decimal[1] ;
          pr_default = new DataStoreProvider(context, new aceptarcomprobantew__default(),
             new Object[][] {
                 new Object[] {
@@ -114,7 +114,7 @@ namespace GeneXus.Programs {
                P00AW2_A154FEError
                }
                , new Object[] {
-               P00AW3_A56DETNroLinDet, P00AW3_A59DETNomItem, P00AW3_A61DETCantidad, P00AW3_A62DETUniMed, P00AW3_A63DETPrecioUnitario, P00AW3_A66DETMontoItem
+               P00AW3_A56DETNroLinDet, P00AW3_A61DETNomItem, P00AW3_A63DETCantidad, P00AW3_A64DETUniMed, P00AW3_A65DETPrecioUnitario, P00AW3_A78DETMontoItem
                }
             }
          );
@@ -138,11 +138,11 @@ namespace GeneXus.Programs {
       private bool[] P00AW2_A384FERespuestaConfirmada ;
       private string[] P00AW2_A154FEError ;
       private short[] P00AW3_A56DETNroLinDet ;
-      private string[] P00AW3_A59DETNomItem ;
-      private decimal[] P00AW3_A61DETCantidad ;
-      private string[] P00AW3_A62DETUniMed ;
-      private decimal[] P00AW3_A63DETPrecioUnitario ;
-      private decimal[] P00AW3_A66DETMontoItem ;
+      private string[] P00AW3_A61DETNomItem ;
+      private decimal[] P00AW3_A63DETCantidad ;
+      private string[] P00AW3_A64DETUniMed ;
+      private decimal[] P00AW3_A65DETPrecioUnitario ;
+      private decimal[] P00AW3_A78DETMontoItem ;
       private IDataStoreProvider pr_default ;
    }
 

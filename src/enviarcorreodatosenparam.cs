@@ -47,7 +47,7 @@ namespace GeneXus.Programs {
       {
          /* Using cursor P00CO2 */
          pr_default.execute(0, new Object[] {AV8EmpresaId});
-         AV15From = (pr_default.getStatus(0) != 101) ? StringUtil.Trim( P00CO2_A4EmpresaCorreo[0]) : "";
+         AV15From = (pr_default.getStatus(0) != 101) ? StringUtil.Trim( P00CO2_A52EmpresaCorreo[0]) : "";
          pr_default.close(0);
          try
          {
@@ -75,11 +75,11 @@ namespace GeneXus.Programs {
 
       public override void initialize( )
       {
-         P00CO2_A4EmpresaCorreo = new string[] {""} ;
+         P00CO2_A52EmpresaCorreo = new string[] {""} ;
          pr_default = new DataStoreProvider(context, new enviarcorreodatosenparam__default(),
             new Object[][] {
                 new Object[] {
-               P00CO2_A4EmpresaCorreo
+               P00CO2_A52EmpresaCorreo
                }
             }
          );
@@ -93,7 +93,7 @@ namespace GeneXus.Programs {
       private bool AV13Error ;
       private string AV14ErrorMsg ;
       private string AV15From ;
-      private string[] P00CO2_A4EmpresaCorreo ;
+      private string[] P00CO2_A52EmpresaCorreo ;
       private IDataStoreProvider pr_default ;
    }
 

@@ -40,11 +40,11 @@ namespace GeneXus.Programs {
          {
             AV13Mensaje = "No existe el comprobante.";
          }
-         else if ( String.IsNullOrEmpty(StringUtil.Trim( P00GC2_A181FECorreoReceptor[0])) )
+         else if ( String.IsNullOrEmpty(StringUtil.Trim( P00GC2_A180FECorreoReceptor[0])) )
          {
             AV13Mensaje = "El comprobante no tiene dirección de correo del receptor.";
          }
-         else if ( String.IsNullOrEmpty(StringUtil.Trim( P00GC2_A172FEXMLFirmadoSinSobre[0])) )
+         else if ( String.IsNullOrEmpty(StringUtil.Trim( P00GC2_A156FEXMLFirmadoSinSobre[0])) )
          {
             AV13Mensaje = "El comprobante no está firmado.";
          }
@@ -63,19 +63,19 @@ namespace GeneXus.Programs {
             AV14SobreEEId = P00GC2_A236SobreEEId[0];
             try
             {
-               AV15Mail = new MailMessage(P00GC2_A102FEEMICorreoEmisor[0], P00GC2_A181FECorreoReceptor[0]);
+               AV15Mail = new MailMessage(P00GC2_A19FEEMICorreoEmisor[0], P00GC2_A180FECorreoReceptor[0]);
                AV15Mail.Subject = "CFE " + P00GC2_A4FEIDDocTipoCFE[0] + " " + P00GC2_A5FEIDDocSerie[0] + "-" + P00GC2_A6FEIDDocNro[0] + " de " + P00GC2_A15FEEMIRznSoc[0];
                AV15Mail.Body = "Se adjunta el sobre entre empresas " + AV14SobreEEId + " con el comprobante.";
-               AV15Mail.Attachments.Add(new Attachment(new MemoryStream(Encoding.UTF8.GetBytes(P00GC2_A237SobreEEXML[0])), "SobreEE_" + AV14SobreEEId + ".xml", "text/xml"));
+               AV15Mail.Attachments.Add(new Attachment(new MemoryStream(Encoding.UTF8.GetBytes(P00GC2_A239SobreEEXML[0])), "SobreEE_" + AV14SobreEEId + ".xml", "text/xml"));
                AV16Smtp = new SmtpClient();
                AV16Smtp.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
                AV16Smtp.PickupDirectoryLocation = Path.GetFullPath( Path.Combine( System.Web.HttpRuntime.AppDomainAppPath, context.GetSetting("MailPickupDirectory")));
                AV16Smtp.Send(AV15Mail);
                /* Using cursor P00GC3 */
-               pr_default.execute(1, new Object[] {P00GC2_A181FECorreoReceptor[0], AV14SobreEEId});
+               pr_default.execute(1, new Object[] {P00GC2_A180FECorreoReceptor[0], AV14SobreEEId});
                /* Using cursor P00GC4 */
                pr_default.execute(2, new Object[] {AV8EmpresaId, AV9FEFechaAlta, AV10FECabId});
-               AV13Mensaje = AV13Mensaje + "Se envió el sobre entre empresas " + AV14SobreEEId + " a " + P00GC2_A181FECorreoReceptor[0] + ".";
+               AV13Mensaje = AV13Mensaje + "Se envió el sobre entre empresas " + AV14SobreEEId + " a " + P00GC2_A180FECorreoReceptor[0] + ".";
             }
             catch ( Exception e )
             {
@@ -88,13 +88,13 @@ namespace GeneXus.Programs {
 
       public override void initialize( )
       {
-         P00GC2_A181FECorreoReceptor = new string[] {""} ;
-         P00GC2_A172FEXMLFirmadoSinSobre = new string[] {""} ;
+         P00GC2_A180FECorreoReceptor = new string[] {""} ;
+         P00GC2_A156FEXMLFirmadoSinSobre = new string[] {""} ;
          P00GC2_A232FEEstadoEntreEmpresas = new string[] {""} ;
          P00GC2_A236SobreEEId = new long[1] ;
          P00GC2_n236SobreEEId = new bool[] {false} ;
-         P00GC2_A237SobreEEXML = new string[] {""} ;
-         P00GC2_A102FEEMICorreoEmisor = new string[] {""} ;
+         P00GC2_A239SobreEEXML = new string[] {""} ;
+         P00GC2_A19FEEMICorreoEmisor = new string[] {""} ;
          P00GC2_A15FEEMIRznSoc = new string[] {""} ;
          P00GC2_A4FEIDDocTipoCFE = new short[1] ;
          P00GC2_A5FEIDDocSerie = new string[] {""} ;
@@ -102,7 +102,7 @@ namespace GeneXus.Programs {
          pr_default = new DataStoreProvider(context, new generarcomprobanteee__default(),
             new Object[][] {
                 new Object[] {
-               P00GC2_A181FECorreoReceptor, P00GC2_A172FEXMLFirmadoSinSobre, P00GC2_A232FEEstadoEntreEmpresas, P00GC2_A236SobreEEId, P00GC2_n236SobreEEId, P00GC2_A237SobreEEXML, P00GC2_A102FEEMICorreoEmisor, P00GC2_A15FEEMIRznSoc, P00GC2_A4FEIDDocTipoCFE, P00GC2_A5FEIDDocSerie,
+               P00GC2_A180FECorreoReceptor, P00GC2_A156FEXMLFirmadoSinSobre, P00GC2_A232FEEstadoEntreEmpresas, P00GC2_A236SobreEEId, P00GC2_n236SobreEEId, P00GC2_A239SobreEEXML, P00GC2_A19FEEMICorreoEmisor, P00GC2_A15FEEMIRznSoc, P00GC2_A4FEIDDocTipoCFE, P00GC2_A5FEIDDocSerie,
                P00GC2_A6FEIDDocNro
                }
                , new Object[] {
@@ -122,13 +122,13 @@ namespace GeneXus.Programs {
       private SdtContext AV12Context ;
       private MailMessage AV15Mail ;
       private SmtpClient AV16Smtp ;
-      private string[] P00GC2_A181FECorreoReceptor ;
-      private string[] P00GC2_A172FEXMLFirmadoSinSobre ;
+      private string[] P00GC2_A180FECorreoReceptor ;
+      private string[] P00GC2_A156FEXMLFirmadoSinSobre ;
       private string[] P00GC2_A232FEEstadoEntreEmpresas ;
       private long[] P00GC2_A236SobreEEId ;
       private bool[] P00GC2_n236SobreEEId ;
-      private string[] P00GC2_A237SobreEEXML ;
-      private string[] P00GC2_A102FEEMICorreoEmisor ;
+      private string[] P00GC2_A239SobreEEXML ;
+      private string[] P00GC2_A19FEEMICorreoEmisor ;
       private string[] P00GC2_A15FEEMIRznSoc ;
       private short[] P00GC2_A4FEIDDocTipoCFE ;
       private string[] P00GC2_A5FEIDDocSerie ;

@@ -48,7 +48,7 @@ namespace GeneXus.Programs {
          Text(P00RC2_A15FEEMIRznSoc[0], 40, 330, true);
          Text("Tipo CFE: " + P00RC2_A4FEIDDocTipoCFE[0], 380, 175, true);
          AV14y += 18;
-         Text("RUC emisor: " + P00RC2_A14FEEMIRUCEmisor[0] + "   Sucursal: " + P00RC2_A17FEEMIEmiSucursal[0], 40, 515, false);
+         Text("RUC emisor: " + P00RC2_A14FEEMIRUCEmisor[0] + "   Sucursal: " + P00RC2_A20FEEMIEmiSucursal[0], 40, 515, false);
          Text("Serie: " + StringUtil.RTrim( P00RC2_A5FEIDDocSerie[0]) + "   Número: " + P00RC2_A6FEIDDocNro[0], 380, 175, false);
          AV14y += 14;
          Text("Receptor: " + P00RC2_A28FERECRznSocRecep[0] + "   Documento: " + P00RC2_A27FERECDocRecep[0], 40, 515, false);
@@ -140,7 +140,7 @@ namespace GeneXus.Programs {
          AV16Font = new XFont("Arial", 9, XFontStyleEx.Regular, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
          P00RC2_A15FEEMIRznSoc = new string[] {""} ;
          P00RC2_A14FEEMIRUCEmisor = new long[1] ;
-         P00RC2_A17FEEMIEmiSucursal = new string[] {""} ;
+         P00RC2_A20FEEMIEmiSucursal = new string[] {""} ;
          P00RC2_A27FERECDocRecep = new string[] {""} ;
          P00RC2_A28FERECRznSocRecep = new string[] {""} ;
          P00RC2_A4FEIDDocTipoCFE = new short[1] ;
@@ -172,7 +172,7 @@ namespace GeneXus.Programs {
          pr_default = new DataStoreProvider(context, new rcomprobantecfeinternal__default(),
             new Object[][] {
                 new Object[] {
-               P00RC2_A15FEEMIRznSoc, P00RC2_A14FEEMIRUCEmisor, P00RC2_A17FEEMIEmiSucursal, P00RC2_A27FERECDocRecep, P00RC2_A28FERECRznSocRecep, P00RC2_A4FEIDDocTipoCFE, P00RC2_A5FEIDDocSerie, P00RC2_A6FEIDDocNro, P00RC2_A7FEIDDocFchEmis, P00RC2_A13FEIDDocFchVenc,
+               P00RC2_A15FEEMIRznSoc, P00RC2_A14FEEMIRUCEmisor, P00RC2_A20FEEMIEmiSucursal, P00RC2_A27FERECDocRecep, P00RC2_A28FERECRznSocRecep, P00RC2_A4FEIDDocTipoCFE, P00RC2_A5FEIDDocSerie, P00RC2_A6FEIDDocNro, P00RC2_A7FEIDDocFchEmis, P00RC2_A13FEIDDocFchVenc,
                P00RC2_A34FETOTTpoMoneda, P00RC2_A35FETOTTpoCambio, P00RC2_A36FETOTMntNoGrv, P00RC2_A40FETOTMntNetoIvaTasaMin, P00RC2_A41FETOTMntNetoIVATasaBasica, P00RC2_A45FETOTMntIVATasaMin, P00RC2_A46FETOTMntIVATasaBasica, P00RC2_A48FETOTMntTotal, P00RC2_A49FETOTMntTotRetenido, P00RC2_A55FETOTMntPagar,
                P00RC2_A103FECabEstadoFactura, P00RC2_A231FEHash
                }
@@ -194,7 +194,7 @@ namespace GeneXus.Programs {
       private XFont AV16Font ;
       private string[] P00RC2_A15FEEMIRznSoc ;
       private long[] P00RC2_A14FEEMIRUCEmisor ;
-      private string[] P00RC2_A17FEEMIEmiSucursal ;
+      private string[] P00RC2_A20FEEMIEmiSucursal ;
       private string[] P00RC2_A27FERECDocRecep ;
       private string[] P00RC2_A28FERECRznSocRecep ;
       private short[] P00RC2_A4FEIDDocTipoCFE ;
