@@ -21,7 +21,7 @@ namespace GeneXus.Programs {
       {
          GXt_int3 = AV106TipoDocumento;
          new exportwwfacturaelectronica(context ).execute( ref  AV31empresaID, ref  AV18FECabEstadoFactura, ref  AV79FEEmiRznSoc, ref  AV57FEEstadoEntreEmpresas, ref  AV58FEFacturaIDUnico, ref  AV27FEFechaAltaFin, ref  AV26FEFechaAltaIni, ref  AV99FEFechaResumenIni, ref  AV100FEFechaResumenFin, ref  AV16FEIDDocNro, ref  AV17FEIDDocSerie, ref  AV14FEIDDocTipoCFE, ref  AV78FERECDOCRECEP, ref  AV25FERecRznSocRecep, ref  AV42SucursalCodDgiSuc, ref  AV80FECabIdFiltro, ref  AV74SoloConError, ref  AV56FERespuestaConfirmada, ref  AV32ComprobantesExternos, out  AV89ExcelFilename, out  AV90ErrorMessage, AV105InformeDGI, ref  GXt_int3) ;
-         AV106TipoDocumento = (short)(Convert.ToInt16(GXt_int3));
+         AV106TipoDocumento = Convert.ToInt16(GXt_int3);
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV18FECabEstadoFactura", AV18FECabEstadoFactura);
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV79FEEmiRznSoc", AV79FEEmiRznSoc);
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV57FEEstadoEntreEmpresas", AV57FEEstadoEntreEmpresas);
@@ -54,9 +54,9 @@ namespace GeneXus.Programs {
 
       protected void E171F2( )
       {
-         GXt_int3 = (short)(Convert.ToInt16(AV104FEIDDOCIndCobPropia));
+         GXt_int3 = Convert.ToInt16(AV104FEIDDOCIndCobPropia);
          new exportwwfacturaelectronica(context ).execute( ref  AV31empresaID, ref  AV18FECabEstadoFactura, ref  AV79FEEmiRznSoc, ref  AV57FEEstadoEntreEmpresas, ref  AV58FEFacturaIDUnico, ref  AV27FEFechaAltaFin, ref  AV26FEFechaAltaIni, ref  AV99FEFechaResumenIni, ref  AV100FEFechaResumenFin, ref  AV16FEIDDocNro, ref  AV17FEIDDocSerie, ref  AV14FEIDDocTipoCFE, ref  AV78FERECDOCRECEP, ref  AV25FERecRznSocRecep, ref  AV42SucursalCodDgiSuc, ref  AV80FECabIdFiltro, ref  AV74SoloConError, ref  AV56FERespuestaConfirmada, ref  AV32ComprobantesExternos, out  AV89ExcelFilename, out  AV90ErrorMessage, "S", ref  GXt_int3) ;
-         AV104FEIDDOCIndCobPropia = (bool)(Convert.ToBoolean(GXt_int3));
+         AV104FEIDDOCIndCobPropia = Convert.ToBoolean(GXt_int3);
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV18FECabEstadoFactura", AV18FECabEstadoFactura);
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV79FEEmiRznSoc", AV79FEEmiRznSoc);
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV57FEEstadoEntreEmpresas", AV57FEEstadoEntreEmpresas);
@@ -255,7 +255,7 @@ namespace GeneXus.Programs {
       {
          GXt_int3 = AV106TipoDocumento;
          new exportwwfacturaelectronicadetalle(context ).execute( ref  AV31empresaID, ref  AV18FECabEstadoFactura, ref  AV79FEEmiRznSoc, ref  AV57FEEstadoEntreEmpresas, ref  AV58FEFacturaIDUnico, ref  AV27FEFechaAltaFin, ref  AV26FEFechaAltaIni, ref  AV99FEFechaResumenIni, ref  AV100FEFechaResumenFin, ref  AV16FEIDDocNro, ref  AV17FEIDDocSerie, ref  AV14FEIDDocTipoCFE, ref  AV78FERECDOCRECEP, ref  AV25FERecRznSocRecep, ref  AV42SucursalCodDgiSuc, ref  AV80FECabIdFiltro, ref  AV74SoloConError, ref  AV56FERespuestaConfirmada, ref  AV32ComprobantesExternos, out  AV89ExcelFilename, out  AV90ErrorMessage, AV105InformeDGI, ref  GXt_int3) ;
-         AV106TipoDocumento = (short)(Convert.ToInt16(GXt_int3));
+         AV106TipoDocumento = Convert.ToInt16(GXt_int3);
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV18FECabEstadoFactura", AV18FECabEstadoFactura);
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV79FEEmiRznSoc", AV79FEEmiRznSoc);
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV57FEEstadoEntreEmpresas", AV57FEEstadoEntreEmpresas);

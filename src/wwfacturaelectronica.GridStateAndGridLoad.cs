@@ -42,7 +42,7 @@ namespace GeneXus.Programs {
             }
             if ( AV9GridState.gxTpr_Currentpage > 0 )
             {
-               AV11GridPageCount = (int)(subGrid_Pagecount());
+               AV11GridPageCount = subGrid_Pagecount();
                if ( AV11GridPageCount > 0 && AV11GridPageCount < AV9GridState.gxTpr_Currentpage )
                {
                   subgrid_gotopage( AV11GridPageCount) ;
