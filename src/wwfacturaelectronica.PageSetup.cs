@@ -121,7 +121,7 @@ namespace GeneXus.Programs {
             if ( cmbavFerespuestaconfirmada.ItemCount > 0 )
             {
                // The keys here are single digits (0, 1, 2), so a width of 1 is enough. A wider key
-               // would need a wider format both here and at 114.
+               // would need a wider format both here and in the first item above.
                AV56FERespuestaConfirmada = (short)(NumberUtil.Val( cmbavFerespuestaconfirmada.getValidValue(StringUtil.Trim( StringUtil.Str( (decimal)(AV56FERespuestaConfirmada), 1, 0))), "."));
                context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV56FERespuestaConfirmada", StringUtil.Str( (decimal)(AV56FERespuestaConfirmada), 1, 0));
             }
@@ -129,7 +129,7 @@ namespace GeneXus.Programs {
             dynavSucursalcoddgisuc.WebTags = "";
             cmbavFecabestadofactura.Name = "vFECABESTADOFACTURA";
             cmbavFecabestadofactura.WebTags = "";
-            // The blank first item lets the filter stay empty. The per-row status combo at 234 has
+            // The blank first item lets the filter stay empty. The per-row status combo below has
             // no blank item.
             cmbavFecabestadofactura.addItem("", "", 0);
             cmbavFecabestadofactura.addItem("PF", "Pendiente de Firma", 0);
@@ -152,8 +152,8 @@ namespace GeneXus.Programs {
             chkavSoloconerror.WebTags = "";
             chkavSoloconerror.Caption = "Solo con error";
             context.httpAjaxContext.ajax_rsp_assign_prop("", false, chkavSoloconerror_Internalname, "Caption", chkavSoloconerror.Caption);
-            // Each checkbox compares against its own CheckedValue: "N" here, "false" at 172 and
-            // 276, "0" at 271. Change a value only together with the data it is compared with.
+            // Each checkbox compares against its own CheckedValue: "N" here, "false" below and
+            // "0" for chkFECabSuperaTope. Change a value only together with the data it is compared with.
             chkavSoloconerror.CheckedValue = "N";
             cmbavFeestadoentreempresas.Name = "vFEESTADOENTREEMPRESAS";
             cmbavFeestadoentreempresas.WebTags = "";

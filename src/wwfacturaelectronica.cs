@@ -133,7 +133,7 @@ namespace GeneXus.Programs
         private int edtavSincronizar_Enabled;
         private int edtavSubfefacturaidunico_Enabled;
         /// <summary>
-        /// This is a decimal, like A55FETOTMntPagar, so assigning one to the other loses no
+        /// AV102FETOTMntPagar is a decimal, like A55FETOTMntPagar, so assigning one to the other loses no
         /// precision.
         /// </summary>
         private int edtavSubfefacturaidunico_Visible;
