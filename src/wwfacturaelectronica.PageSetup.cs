@@ -335,7 +335,7 @@ namespace GeneXus.Programs {
             // This emits one {c,d} pair per branch. The codes and descriptions are parallel,
             // 1-based collections filled by the _data call above. The count comes from the codes
             // collection only.
-            context.GX_webresponse.AddString(gxwrpcisep+"{c:\""+GXUtil.EncodeJSConstant( ((String)gxdynajaxctrlcodr.Item(gxdynajaxindex)))+"\",d:\""+GXUtil.EncodeJSConstant( ((String)gxdynajaxctrldescr.Item(gxdynajaxindex)))+"\"}");
+            context.GX_webresponse.AddString(gxwrpcisep+"{c:\""+GXUtil.EncodeJSConstant( gxdynajaxctrlcodr.Item(gxdynajaxindex))+"\",d:\""+GXUtil.EncodeJSConstant( gxdynajaxctrldescr.Item(gxdynajaxindex))+"\"}");
             gxdynajaxindex = (int)(gxdynajaxindex+1);
             // Every pair after the first is preceded by a comma. Example result: (new Array( new
             // Array({c:"1",d:"A"},{c:"2",d:"B"}))).

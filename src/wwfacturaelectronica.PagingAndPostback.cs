@@ -19,9 +19,9 @@ namespace GeneXus.Programs
 			// is 0.
 			if ( ((int)((GRID_nRecordCount) % (subGrid_Recordsperpage( )))) == 0 )
 			{
-				return (int)(NumberUtil.Int( (long)(((decimal)((decimal)(GRID_nRecordCount)/ (decimal)(subGrid_Recordsperpage( )))))));
+				return (int)(NumberUtil.Int( (long)(((decimal)(GRID_nRecordCount)/ (decimal)(subGrid_Recordsperpage( ))))));
 			}
-			return (int)((NumberUtil.Int( (long)(((decimal)((decimal)(GRID_nRecordCount)/ (decimal)(subGrid_Recordsperpage( )))))))+1);
+			return (int)((NumberUtil.Int( (long)(((decimal)(GRID_nRecordCount)/ (decimal)(subGrid_Recordsperpage( ))))))+1);
 		}
 
 		protected int subGrid_Recordcount( )
@@ -77,7 +77,7 @@ namespace GeneXus.Programs
 		{
 			// Derives the one-based page from the offset. First record 20 at 10 per page gives
 			// Int(2) + 1 = 3.
-			return (int)((NumberUtil.Int( (long)(((decimal)((decimal)(GRID_nFirstRecordOnPage)/ (decimal)(subGrid_Recordsperpage( )))))))+1);
+			return (int)((NumberUtil.Int( (long)(((decimal)(GRID_nFirstRecordOnPage)/ (decimal)(subGrid_Recordsperpage( ))))))+1);
 		}
 
 		protected short subgrid_firstpage( )
