@@ -443,9 +443,6 @@ namespace GeneXus.Programs
          Gx_date = DateTimeUtil.Today( context);
          /* GeneXus formulas. */
          AV117Pgmname = "WWFacturaElectronica";
-         Gx_date = DateTimeUtil.Today( context);
-         /* GeneXus formulas. */
-         AV117Pgmname = "WWFacturaElectronica";
          // The error code is cleared before any handler runs, so a non-zero value seen later comes
          // from this request.
          context.Gx_err = 0;
