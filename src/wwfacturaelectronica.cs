@@ -9,13 +9,13 @@ using System;
 
 namespace GeneXus.Programs
 {
+    /// <summary>
+    /// The class implements IRequiresSessionState, so ASP.NET loads session state read-write
+    /// for every request. The IGxSession fields depend on that. ASP.NET also handles requests
+    /// from the same session one at a time.
+    /// </summary>
     public partial class wwfacturaelectronica : GXDataArea, System.Web.SessionState.IRequiresSessionState
     {
-        /// <summary>
-        /// The class implements IRequiresSessionState, so ASP.NET loads session state read-write
-        /// for every request. The IGxSession fields depend on that. ASP.NET also handles requests
-        /// from the same session one at a time.
-        /// </summary>
         private short nGotPars;
         private short GxWebError;
         private short nRC_Grid;
@@ -44,11 +44,11 @@ namespace GeneXus.Programs
         private short wbEnd;
         private short wbStart;
         private short A4FEIDDocTipoCFE;
+        private short A224FECabAptaResumen;
         /// <summary>
         /// A225FECabSuperaTope is a short, yet it is shown through the checkbox chkFECabSuperaTope.
         /// The stored value and the checkbox state therefore differ in type.
         /// </summary>
-        private short A224FECabAptaResumen;
         private short A225FECabSuperaTope;
         private short nDonePA;
         private short gxcookieaux;
@@ -132,10 +132,6 @@ namespace GeneXus.Programs
         private int edtavDownloadsobreeeacksobre_Visible;
         private int edtavSincronizar_Enabled;
         private int edtavSubfefacturaidunico_Enabled;
-        /// <summary>
-        /// AV102FETOTMntPagar is a decimal, like A55FETOTMntPagar, so assigning one to the other loses no
-        /// precision.
-        /// </summary>
         private int edtavSubfefacturaidunico_Visible;
         private int edtavEnviarpdf_Enabled;
         private int edtavEnviarpdf_Visible;
@@ -184,6 +180,10 @@ namespace GeneXus.Programs
         /// 0.1 + 0.2 is exactly 0.3 in decimal but not in double.
         /// </summary>
         private decimal A49FETOTMntTotRetenido;
+        /// <summary>
+        /// This is a decimal, like A55FETOTMntPagar, so assigning one to the other loses no
+        /// precision.
+        /// </summary>
         private decimal AV102FETOTMntPagar;
         private decimal A55FETOTMntPagar;
         private decimal A48FETOTMntTotal;
